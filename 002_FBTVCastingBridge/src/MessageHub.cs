@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices.WindowsRuntime;
+using Windows.Foundation.Metadata;
+
+namespace FBTVCastingBridge
+{
+    [MarshalingBehavior(MarshalingType.Agile)]
+    [Threading(ThreadingModel.Both)]
+    [Version(16777216)]
+    [Activatable(16777216)]
+    internal sealed class MessageHub : IMessengerClass
+    {
+        private EventRegistrationTokenTable<EventHandler<MessageReceivedArgs>> __ToTokenTable;
+        /// <summary>
+        /// The token table is created lazily on first add or remove, so a hub with no subscribers
+        /// holds no table.
+        /// </summary>
+        public EventRegistrationToken add_MessageReceived(EventHandler<MessageReceivedArgs> value) {  return EventRegistrationTokenTable<EventHandler<MessageReceivedArgs>>.GetOrCreateEventRegistrationTokenTable(ref __ToTokenTable ).AddEventHandler(value); }
+
+        public void remove_MessageReceived(EventRegistrationToken value) {  EventRegistrationTokenTable<EventHandler<MessageReceivedArgs>>.GetOrCreateEventRegistrationTokenTable(ref __ToTokenTable ).RemoveEventHandler(value); }
+
+
+        internal void OnMessageReceived(System.String message)
+        {
+            // An empty invocation list comes back as null, which is why the null check is needed
+            // before raising.
+            var __handler = EventRegistrationTokenTable<EventHandler<MessageReceivedArgs>>.GetOrCreateEventRegistrationTokenTable(ref __ToTokenTable ).InvocationList;
+            if (__handler != null)
+            {
+                // Handlers run synchronously on the caller's thread, so a slow subscriber delays
+                // the caller.
+                __handler(this, new MessageReceivedArgs(message));
+            }
+        }
+
+        public MessageHub()
+        {
+        }
+    }
+}
