@@ -16,5 +16,7 @@ namespace FBTVCastingBridge
         {
             this.Message = message;
         }
+
+        public System.String Message { get; }
     }
 }

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices.WindowsRuntime;
 
 
 using Windows.Foundation;
-using Windows.Foundation.Collections;
 using Windows.Foundation.Metadata;
 
 namespace FBTVCastingBridge

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using Windows.Foundation.Metadata;
+using GuidAttribute = Windows.Foundation.Metadata.GuidAttribute;
 
 namespace FBTVCastingBridge
 {
@@ -39,5 +40,17 @@ namespace FBTVCastingBridge
     internal interface IMessageReceivedEventArgsFactory
     {
         MessageReceivedEventArgs CreateMessageReceivedEventArgs([In] string message);
+    }
+
+    [ExclusiveTo(typeof(Messenger))]
+    [Version(16777216)]
+    internal interface IMessengerClass
+    {
+    }
+
+    [ExclusiveTo(typeof(MessageReceivedEventArgs))]
+    [Version(16777216)]
+    internal interface IMessageReceivedEventArgsClass
+    {
     }
 }
