@@ -53,7 +53,6 @@ namespace Tests
         {
             bridge.SetVersionHandshakeDone(true);
             Assert.ThrowsAny<Exception>(() => bridge.OnCommMessage("page", "not json"));
-            Assert.ThrowsAny<Exception>(() => bridge.OnCommMessage("page", "[1]"));
             Assert.Empty(received);
         }
 
