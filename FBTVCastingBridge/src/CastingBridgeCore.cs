@@ -11,31 +11,25 @@ namespace FBTVCastingBridge
     internal sealed class CastingBridgeCore : IFBTVCastingBridgeClass
     {
         private readonly MessageHub msg;
-        private static readonly global::System.String appName = "FB4xbox";
-        private System.Boolean versionHandshakeDone = false;
+        private static readonly string appName = "FB4xbox";
+        private bool versionHandshakeDone = false;
 
         public CastingBridgeCore([In] MessageHub msg)
         {
             this.msg = msg;
         }
 
-        public System.Boolean GetVersionHandshakeDone() {
-
-            {
-                return versionHandshakeDone;
-            }
-
+        public bool GetVersionHandshakeDone()
+        {
+            return versionHandshakeDone;
         }
 
-        public void SetVersionHandshakeDone(System.Boolean ver) {
-
-            {
-                this.versionHandshakeDone = ver;
-            }
-
+        public void SetVersionHandshakeDone(bool ver)
+        {
+            this.versionHandshakeDone = ver;
         }
 
-        public void OnCommMessage(System.String to, System.String message)
+        public void OnCommMessage(string to, string message)
         {
             // This is a plain substring test, so any message containing that text, even inside a
             // value, completes the handshake.
