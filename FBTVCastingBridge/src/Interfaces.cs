@@ -10,7 +10,7 @@ namespace FBTVCastingBridge
     internal interface IFBTVCastingBridgeClass
     {
         /// <summary>
-        /// The to argument is part of the contract, but the shown implementation ignores it.
+        /// The to argument is part of the contract, but the implementation ignores it.
         /// </summary>
         void OnCommMessage([In] string to, [In] string message);
 
